@@ -19,9 +19,9 @@ namespace GarroVik
             bool _dock_check = false;
             string _vendor = null;
 
-            ManagementObjectSearcher class_search_dock = new ManagementObjectSearcher("SELECT * FROM win32_PnPEntity");
-
-            foreach (ManagementObject mo in class_search_dock.Get())
+            using (ManagementObjectSearcher class_search_dock = new ManagementObjectSearcher("SELECT * FROM win32_PnPEntity"))
+            using (ManagementObjectCollection dock_results = class_search_dock.Get())
+            foreach (ManagementObject mo in dock_results)
             {
                 // In a PCI ID such as PCI\VEN_1002&DEV_xxxx, offset 8 holds the four-digit vendor
                 // ID.
@@ -82,9 +82,9 @@ namespace GarroVik
             string _dtName = null;
 
 
-            ManagementObjectSearcher searchClass = new ManagementObjectSearcher("SELECT * FROM win32_PnPEntity");
-
-            foreach (ManagementObject mo in searchClass.Get())
+            using (ManagementObjectSearcher searchClass = new ManagementObjectSearcher("SELECT * FROM win32_PnPEntity"))
+            using (ManagementObjectCollection class_results = searchClass.Get())
+            foreach (ManagementObject mo in class_results)
             {
                 if(mo["PNPDeviceID"].ToString().Substring(8, 4)== vid)
                 {

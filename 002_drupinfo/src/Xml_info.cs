@@ -18,8 +18,8 @@ namespace drup_info
 
             // Model 구분
             string model = null;
-            ManagementObjectSearcher findSearcher = new ManagementObjectSearcher("SELECT * FROM win32_computersystem");
-            ManagementObjectCollection results = findSearcher.Get();
+            using (ManagementObjectSearcher findSearcher = new ManagementObjectSearcher("SELECT * FROM win32_computersystem"))
+            using (ManagementObjectCollection results = findSearcher.Get())
             // Each row overwrites model, so with several rows the last one wins.
             // Win32_ComputerSystem normally returns one row for the local machine.
             foreach (ManagementObject mo in results)
@@ -265,12 +265,12 @@ namespace drup_info
                 stream = GetType().Assembly.GetManifestResourceStream("drup_info.Resource.AORUS5.xml");
                 
             }
-            // The reader is not disposed and the stream is never closed. The whole document is
-            // returned as one string.
-            StreamReader reader = new StreamReader(stream);
-
-            String retrrn = reader.ReadToEnd();
-            return retrrn;
+            // Disposing the reader closes the stream. The whole document is returned as one string.
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                String retrrn = reader.ReadToEnd();
+                return retrrn;
+            }
 
         }
 
@@ -282,10 +282,11 @@ namespace drup_info
         {
             Stream stream = null;
             stream = GetType().Assembly.GetManifestResourceStream("drup_info.Resource.dtcard.xml");
-            StreamReader reader = new StreamReader(stream);
-
-            String retrrn_crd = reader.ReadToEnd();
-            return retrrn_crd;
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                String retrrn_crd = reader.ReadToEnd();
+                return retrrn_crd;
+            }
         }
 
         /// <summary>

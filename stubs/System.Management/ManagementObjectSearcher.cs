@@ -9,7 +9,7 @@ using System.Xml;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private string _class;
 
@@ -34,9 +34,14 @@ namespace System.Management
             }
             return new ManagementObjectCollection(_rows);
         }
+
+        // The machine file is read whole in Get(), so no handle is left to release.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private List<ManagementObject> _rows;
 
@@ -48,6 +53,11 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return _rows.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
+            _rows.Clear();
         }
     }
 
