@@ -268,8 +268,7 @@ namespace drup_info
             // Disposing the reader closes the stream. The whole document is returned as one string.
             using (StreamReader reader = new StreamReader(stream))
             {
-                String retrrn = reader.ReadToEnd();
-                return retrrn;
+                return reader.ReadToEnd();
             }
 
         }
@@ -280,12 +279,10 @@ namespace drup_info
         /// </summary>
         public String dtCrd()
         {
-            Stream stream = null;
-            stream = GetType().Assembly.GetManifestResourceStream("drup_info.Resource.dtcard.xml");
+            Stream stream = GetType().Assembly.GetManifestResourceStream("drup_info.Resource.dtcard.xml");
             using (StreamReader reader = new StreamReader(stream))
             {
-                String retrrn_crd = reader.ReadToEnd();
-                return retrrn_crd;
+                return reader.ReadToEnd();
             }
         }
 
@@ -296,25 +293,19 @@ namespace drup_info
         /// </summary>
         public Stream X3()
         {
-        Stream stream = null;
-        stream = GetType().Assembly.GetManifestResourceStream("drup_info.Resource.X3.xml");
-        return stream;
+            return GetType().Assembly.GetManifestResourceStream("drup_info.Resource.X3.xml");
             
         }
 
 
         public Stream X5()
         {
-            Stream stream = null;
-            stream = GetType().Assembly.GetManifestResourceStream("drup_info.Resource.X5.xml");
-            return stream;
+            return GetType().Assembly.GetManifestResourceStream("drup_info.Resource.X5.xml");
         }
 
         public Stream X7()
         {
-            Stream stream = null;
-            stream = GetType().Assembly.GetManifestResourceStream("drup_info.Resource.X7.xml");
-            return stream;
+            return GetType().Assembly.GetManifestResourceStream("drup_info.Resource.X7.xml");
         }
 
     }
